@@ -112,12 +112,16 @@ namespace Android.Runtime {
 
 		public static void DeleteLocalRef (IntPtr jobject) => ((delegate* unmanaged<IntPtr, IntPtr, void>) Fn (23)) (Env, jobject);
 
+		static IntPtr FindClass (string name)
+		{
+			fixed (byte* utf8 = Utf8 (name))
+				return Check (((delegate* unmanaged<IntPtr, byte*, IntPtr>) Fn (6)) (Env, utf8));
+		}
+
 		public static IntPtr FindClass (string name, ref IntPtr handle)
 		{
-			if (handle == IntPtr.Zero) {
-				fixed (byte* utf8 = Utf8 (name))
-					handle = NewGlobalRef (Check (((delegate* unmanaged<IntPtr, byte*, IntPtr>) Fn (6)) (Env, utf8)), JniHandleOwnership.TransferLocalRef);
-			}
+			if (handle == IntPtr.Zero)
+				handle = NewGlobalRef (FindClass (name), JniHandleOwnership.TransferLocalRef);
 			return handle;
 		}
 
@@ -148,9 +152,12 @@ namespace Android.Runtime {
 			RegisterAttribute register;
 			while ((register = (RegisterAttribute) Attribute.GetCustomAttribute (type, typeof (RegisterAttribute), false)) == null)
 				type = type.BaseType;
-			IntPtr jclass = IntPtr.Zero;
-			FindClass (register.Name, ref jclass);
-			return StartCreateInstance (jclass, IntPtr.Zero, args);
+			IntPtr jclass = FindClass (register.Name);
+			try {
+				return StartCreateInstance (jclass, IntPtr.Zero, args);
+			} finally {
+				DeleteLocalRef (jclass);
+			}
 		}
 
 		public static void FinishCreateInstance (IntPtr instance, string signature) => FinishCreateInstance (instance, signature, null);
