@@ -222,12 +222,10 @@ namespace Com.Pelmelia.Rootbeer {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				bool __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallBooleanMethod  (Handle, id_checkForBinary_Ljava_lang_String_, __args);
+					return JNIEnv.CallBooleanMethod  (Handle, id_checkForBinary_Ljava_lang_String_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "checkForBinary", "(Ljava/lang/String;)Z"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "checkForBinary", "(Ljava/lang/String;)Z"), __args);
 			} finally {
 				// Deleting the reference promptly matters when this is called in a loop, because
 				// local references stay alive until the native frame ends.
@@ -461,12 +459,10 @@ namespace Com.Pelmelia.Rootbeer {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				bool __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallBooleanMethod  (Handle, id_detectPotentiallyDangerousApps_arrayLjava_lang_String_, __args);
+					return JNIEnv.CallBooleanMethod  (Handle, id_detectPotentiallyDangerousApps_arrayLjava_lang_String_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "detectPotentiallyDangerousApps", "([Ljava/lang/String;)Z"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "detectPotentiallyDangerousApps", "([Ljava/lang/String;)Z"), __args);
 			} finally {
 				// The copy-back and the release are both skipped when p0 is null. For a non-null
 				// array, any elements the Java side replaced are copied into p0, so callers should
@@ -539,12 +535,10 @@ namespace Com.Pelmelia.Rootbeer {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				bool __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallBooleanMethod  (Handle, id_detectRootCloakingApps_arrayLjava_lang_String_, __args);
+					return JNIEnv.CallBooleanMethod  (Handle, id_detectRootCloakingApps_arrayLjava_lang_String_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "detectRootCloakingApps", "([Ljava/lang/String;)Z"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "detectRootCloakingApps", "([Ljava/lang/String;)Z"), __args);
 			} finally {
 				// The local array reference is released and the contents copied back only for a
 				// non-null argument.
@@ -615,12 +609,10 @@ namespace Com.Pelmelia.Rootbeer {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				bool __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallBooleanMethod  (Handle, id_detectRootManagementApps_arrayLjava_lang_String_, __args);
+					return JNIEnv.CallBooleanMethod  (Handle, id_detectRootManagementApps_arrayLjava_lang_String_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "detectRootManagementApps", "([Ljava/lang/String;)Z"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "detectRootManagementApps", "([Ljava/lang/String;)Z"), __args);
 			} finally {
 				// The managed array receives any element changes made on the Java side before the
 				// local reference is deleted.

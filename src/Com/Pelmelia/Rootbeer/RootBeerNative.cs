@@ -92,14 +92,12 @@ namespace Com.Pelmelia.Rootbeer
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
-				int __rm;
 				// Plain virtual dispatch only for this exact type; a subclass calls the Java
 				// method nonvirtually so it cannot loop back into its own override.
 				if (GetType () == ThresholdType)
-					__rm = JNIEnv.CallIntMethod (Handle, id_checkForRoot_arrayLjava_lang_Object_, __args);
+					return JNIEnv.CallIntMethod (Handle, id_checkForRoot_arrayLjava_lang_Object_, __args);
 				else
-					__rm = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "checkForRoot", "([Ljava/lang/Object;)I"), __args);
-				return __rm;
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "checkForRoot", "([Ljava/lang/Object;)I"), __args);
 			} finally {
 				// A null argument gives no Java array, so there is nothing to copy back or
 				// release.
@@ -122,8 +120,7 @@ namespace Com.Pelmelia.Rootbeer
 
 		static int n_SetLogDebugMessages_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
-			RootBeerNative __this = Java.Lang.Object.GetObject<RootBeerNative> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.SetLogDebugMessages (p0);
+			return Java.Lang.Object.GetObject<RootBeerNative> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).SetLogDebugMessages (p0);
 		}
 
 		static IntPtr id_setLogDebugMessages_Z;
@@ -151,8 +148,7 @@ namespace Com.Pelmelia.Rootbeer
 
 		static bool n_WasNativeLibraryLoaded (IntPtr jnienv, IntPtr native__this)
 		{
-			RootBeerNative __this = Java.Lang.Object.GetObject<RootBeerNative> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.WasNativeLibraryLoaded ();
+			return Java.Lang.Object.GetObject<RootBeerNative> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).WasNativeLibraryLoaded ();
 		}
 
 		static IntPtr id_wasNativeLibraryLoaded;
