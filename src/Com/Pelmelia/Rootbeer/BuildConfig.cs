@@ -70,25 +70,25 @@ namespace Com.Pelmelia.Rootbeer
 		}
 
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public const global::System.String ApplicationId = (global::System.String) "com.pelmelia.rootbeer";
+		public const global::System.String ApplicationId = "com.pelmelia.rootbeer";
 
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const global::System.String BuildType = (global::System.String) "release";
+		public const global::System.String BuildType = "release";
 
 		/// <summary>
 		/// Compile-time constants are copied into callers when they build, so a changed library
 		/// value reaches them only after they recompile.
 		/// </summary>
 		[global::Android.Runtime.Register ("DEBUG")]
-		public const global::System.Boolean Debug = (global::System.Boolean) false;
+		public const global::System.Boolean Debug = false;
 
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public const global::System.String Flavor = (global::System.String) "";
+		public const global::System.String Flavor = "";
 
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public const global::System.Int32 VersionCode = (global::System.Int32) 1;
+		public const global::System.Int32 VersionCode = 1;
 
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public const global::System.String VersionName = (global::System.String) "1.0";
+		public const global::System.String VersionName = "1.0";
 	}
 }
