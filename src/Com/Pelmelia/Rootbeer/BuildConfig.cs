@@ -44,29 +44,26 @@ namespace Com.Pelmelia.Rootbeer
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				// A managed subclass needs a Java instance of its own generated class, so it is
-				// built from the runtime type instead of the cached BuildConfig constructor.
-				if (GetType () != typeof (BuildConfig)) {
-					SetHandle (
-							JNIEnv.StartCreateInstance (GetType (), "()V"),
-							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, "()V");
-					return;
-				}
-
-				// The constructor method ID is looked up once and reused; zero means not yet
-				// resolved.
-				if (id_ctor == IntPtr.Zero)
-					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			// A managed subclass needs a Java instance of its own generated class, so it is
+			// built from the runtime type instead of the cached BuildConfig constructor.
+			if (GetType () != typeof (BuildConfig)) {
 				SetHandle (
-						JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
-				// Creation is split into start and finish so the managed peer is bound to the
-				// handle before the Java constructor body runs.
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
-			} finally {
+				JNIEnv.FinishCreateInstance (Handle, "()V");
+				return;
 			}
+
+			// The constructor method ID is looked up once and reused; zero means not yet
+			// resolved.
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (
+					JNIEnv.StartCreateInstance (class_ref, id_ctor),
+					JniHandleOwnership.TransferLocalRef);
+			// Creation is split into start and finish so the managed peer is bound to the
+			// handle before the Java constructor body runs.
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
