@@ -15,7 +15,7 @@ namespace Com.Pelmelia.Rootbeer
 		/// it.
 		/// </summary>
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/pelmelia/rootbeer/BuildConfig", ref java_class_handle);
 			}

@@ -90,7 +90,7 @@ namespace Com.Pelmelia.Rootbeer
 		/// first use.
 		/// </summary>
 		internal static IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/pelmelia/rootbeer/Const", ref java_class_handle);
 			}

@@ -15,7 +15,7 @@ namespace Com.Pelmelia.Rootbeer {
 		/// Cached global handle to the Java class. FindClass fills it on first use through the ref
 		/// argument and returns the cached value afterwards.
 		/// </summary>
-		internal static new IntPtr java_class_handle;
+		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/pelmelia/rootbeer/RootBeer", ref java_class_handle);
