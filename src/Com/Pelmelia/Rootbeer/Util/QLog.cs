@@ -47,8 +47,7 @@ namespace Com.Pelmelia.Rootbeer.Util
 		    set {
 		        if (LOGGING_LEVEL_jfieldId == IntPtr.Zero)
 		            LOGGING_LEVEL_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "LOGGING_LEVEL", "I");
-		        // Any int is written as given; the shown code does not check it against the level
-		        // constants.
+		        // Any int is written as given; it is not checked against the level constants.
 		        JNIEnv.SetStaticField (class_ref, LOGGING_LEVEL_jfieldId, value);
 		    }
 		}
